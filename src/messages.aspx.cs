@@ -19,6 +19,13 @@ public partial class cn_messages : System.Web.UI.Page
     }
     private void Bind()
     {
+        int msgid;
+        if (Request.QueryString["action"] == "del" && Session["memberid"] != null && int.TryParse(Request.QueryString["msgid"], out msgid))
+        {
+            access.DoSql("delete from DB_Msg where msgid=" + msgid + " and memberid=" + Session["memberid"] + "");
+            Response.Write("<script language='javascript'>alert('删除成功!');window.location.href='messages.aspx';</script>");
+            Response.End();
+        }
         string sql = "select * from DB_Msgtype";
         DataTable dt = access.GreatDs(sql).Tables[0];
         if (dt.Rows.Count > 0)

@@ -82,9 +82,9 @@ public class cn_userinfo : System.Web.UI.Page, System.Web.SessionState.IRequires
             membermsg += "<tr><td width='25%' height='28' align='right' bgcolor='#FFFFFF'>总购物额：</td>";
             membermsg += "<td align='left' bgcolor='#FFFFFF'> \u3000" + row["xinprice"].ToString() + "</td></tr>";
             membermsg += "<tr><td width='25%' height='28' align='right' bgcolor='#FFFFFF'>总使用积分：</td>";
-            membermsg += "<td align='left' bgcolor='#FFFFFF'> \u3000" + row["memberlogin"].ToString() + "</td></tr>";
+            membermsg += "<td align='left' bgcolor='#FFFFFF'> \u3000" + row["score2"].ToString() + "</td></tr>";
             membermsg += "<tr><td width='25%' height='28' align='right' bgcolor='#FFFFFF'>总支付积分：</td>";
-            membermsg += "<td align='left' bgcolor='#FFFFFF'> \u3000" + row["memberlogin"].ToString() + "</td></tr>";
+            membermsg += "<td align='left' bgcolor='#FFFFFF'> \u3000" + row["score3"].ToString() + "</td></tr>";
         }
     }
 }

@@ -1,0 +1,24 @@
+<%@ Page Language="C#" Inherits="cn_topic" %>
+<!DOCTYPE html>
+<html>
+<head><meta charset="utf-8" /><title>促销专区 - 手机商城</title><link rel="stylesheet" href="shop.css" /></head>
+<body>
+<uc:head ID="head_1" runat="server" />
+<uc:search ID="search_1" runat="server" />
+<div id="left">
+  <uc:category ID="category_1" runat="server" />
+  <uc:left_hotpro ID="left_hotpro_1" runat="server" />
+</div>
+<div id="main">
+  <h2>促销专区</h2>
+  <cc:CustomList ID="productsList" runat="server" RepeatColumns="4" OnPageChanged="PageChanged" OnItemDataBound="DataList1_ItemDataBound">
+    <ItemTemplate>
+      <a href='products_details.aspx?pid=<%# Eval("proid") %>&isxao=1'><asp:Image ID="Image1" runat="server" ImageUrl='<%# Eval("propic2") %>' BorderWidth="0" /></a><br />
+      <a href='products_details.aspx?pid=<%# Eval("proid") %>&isxao=1'><%# Eval("proname") %></a><br />
+      促销价：<span class="text_red">￥<%# Eval("proprice4") %></span>
+    </ItemTemplate>
+  </cc:CustomList>
+</div>
+<uc:bottom ID="bottom_1" runat="server" />
+</body>
+</html>
