@@ -7,7 +7,7 @@
     <li><a href="topic.aspx">促销专区</a></li>
     <li><a href="products_category02.aspx">手机配件</a></li>
     <li><a href="pricelist.aspx">报价单</a></li>
-    <li><a href="news.aspx?tid=2">新闻中心</a></li>
+    <li><a href="news.aspx">新闻中心</a></li>
     <li><a href="messages.aspx">留言板</a></li>
     <li><a href="account.aspx">购物车</a></li>
     <li><a href="orderlist.aspx">订单查询</a></li>

@@ -4,6 +4,5 @@
   <ul>
     <li><a href="account.aspx">查看购物车</a></li>
     <li><a href="orderlist.aspx">查询订单</a></li>
-    <li><a href="comparelist.aspx">手机对比</a></li>
   </ul>
 </div>
