@@ -58,6 +58,7 @@ namespace CustomList
         {
             base.Render(writer);
             writer.Write("<div class='pager'>共 " + pageCount + " 页：");
+            NameValueCollection query = HttpUtility.ParseQueryString(Page.Request.Url.Query);
             for (int i = 1; i <= pageCount; i++)
             {
                 if (i == currentPageIndex + 1)
@@ -66,7 +67,6 @@ namespace CustomList
                 }
                 else
                 {
-                    NameValueCollection query = HttpUtility.ParseQueryString(Page.Request.Url.Query);
                     query["page"] = i.ToString();
                     writer.Write(" <a href='?" + HttpUtility.HtmlAttributeEncode(query.ToString()) + "'>" + i + "</a>");
                 }
