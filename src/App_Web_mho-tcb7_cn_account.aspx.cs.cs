@@ -74,9 +74,10 @@ public class cn_account : System.Web.UI.Page
 			{
 				editcount=re.replace(Request.Form["car_"+editcarid+""]);
 					
-				pestroage = "select top 1 carid,pronum,price,score from DB_Car where carid="+editcarid+"";
+				pestroage = "select top 1 carid,pronum,price,score from DB_Car where carid="+editcarid+" and temp="+ToNumber(re.ReadCookie("tempno"))+"";
 				DataTable dtedit = access.GreatDs(pestroage).Tables[0];
-				if(dtedit.Rows.Count>0)
+				int count;
+				if(dtedit.Rows.Count>0 && int.TryParse(editcount, out count) && count>0)
 				{
 					sql="update DB_Car set pronum="+editcount+",sumprice="+Convert.ToString(Convert.ToInt32(editcount)*Convert.ToInt32(dtedit.Rows[0]["price"]))+",sumscore="+Convert.ToString(Convert.ToInt32(editcount)*Convert.ToInt32(dtedit.Rows[0]["score"]))+" where carid="+dtedit.Rows[0]["carid"].ToString()+""; 
 					access.DoSql(sql);
@@ -87,7 +88,7 @@ public class cn_account : System.Web.UI.Page
 			
 			if(re.replace(Request.QueryString["action"])=="del")
 			{
-				sql="delete from DB_Car where carid="+editcarid+""; 
+				sql="delete from DB_Car where carid="+editcarid+" and temp="+ToNumber(re.ReadCookie("tempno"))+""; 
 				access.DoSql(sql);
 				Response.Write("<script language='javascript'>alert('删除成功!');window.location.href='account.aspx';</script>");	
 				Response.End();

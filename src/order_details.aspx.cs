@@ -56,8 +56,11 @@ public partial class cn_order_details : System.Web.UI.Page
     }
     private void Bind()
     {
+        //只显示本访客购物车中的订单，或会员本人的订单
+        string owner = "orderid in(select orderid from DB_Car where temp='" + re.replace(re.ReadCookie("tempno")) + "')";
         if (Session["memberid"]!=null)
         {
+            owner = owner + " or memberid=" + Session["memberid"] + "";
             lname = Session["username"].ToString();
             string sqll = "select membername from DB_Member where memberid=" + Session["memberid"] + "";
             DataTable dtl = access.GreatDs(sqll).Tables[0];
@@ -66,29 +69,29 @@ public partial class cn_order_details : System.Web.UI.Page
                 membername = dtl.Rows[0][0].ToString();
             }
         }
-        string sql = "select orderid,ordercode,pay,ship,cname,states,tel,phone,post,address,email,content,cname1,cardprice,scoreprice,cardid,orderscore,tel1,phone1,post1,address1,content1,email1,ordertime from DB_Order where orderid=" + Request.QueryString["oid"] + "";
+        string sql = "select orderid,ordercode,pay,ship,cname,states,tel,phone,post,address,email,content,cname1,cardprice,scoreprice,cardid,orderscore,tel1,phone1,post1,address1,content1,email1,ordertime from DB_Order where orderid=" + Request.QueryString["oid"] + " and (" + owner + ")";
         DataTable dt = access.GreatDs(sql).Tables[0];
         if (dt.Rows.Count > 0)
         {
             ocode = dt.Rows[0]["ordercode"].ToString();
             otime = dt.Rows[0]["ordertime"].ToString();
-            cname = dt.Rows[0]["cname"].ToString();
-            tel = dt.Rows[0]["tel"].ToString();
-            phone = dt.Rows[0]["phone"].ToString();
-            email = dt.Rows[0]["email"].ToString();
-            cname1 = dt.Rows[0]["cname1"].ToString();
-            address1 = dt.Rows[0]["address1"].ToString();
-            tel1 = dt.Rows[0]["tel1"].ToString();
-            phone1 = dt.Rows[0]["phone1"].ToString();
-            post1 = dt.Rows[0]["post1"].ToString();
-            email1 = dt.Rows[0]["email1"].ToString();
-            ocontent = dt.Rows[0]["content"].ToString();
-            ocontent1 = dt.Rows[0]["content1"].ToString();
+            cname = Server.HtmlEncode(dt.Rows[0]["cname"].ToString());
+            tel = Server.HtmlEncode(dt.Rows[0]["tel"].ToString());
+            phone = Server.HtmlEncode(dt.Rows[0]["phone"].ToString());
+            email = Server.HtmlEncode(dt.Rows[0]["email"].ToString());
+            cname1 = Server.HtmlEncode(dt.Rows[0]["cname1"].ToString());
+            address1 = Server.HtmlEncode(dt.Rows[0]["address1"].ToString());
+            tel1 = Server.HtmlEncode(dt.Rows[0]["tel1"].ToString());
+            phone1 = Server.HtmlEncode(dt.Rows[0]["phone1"].ToString());
+            post1 = Server.HtmlEncode(dt.Rows[0]["post1"].ToString());
+            email1 = Server.HtmlEncode(dt.Rows[0]["email1"].ToString());
+            ocontent = Server.HtmlEncode(dt.Rows[0]["content"].ToString());
+            ocontent1 = Server.HtmlEncode(dt.Rows[0]["content1"].ToString());
             orderscore = dt.Rows[0]["orderscore"].ToString();
             if (Session["memberid"] == null)
             {
-                membername = dt.Rows[0]["cname"].ToString();
-                lname = dt.Rows[0]["cname"].ToString();
+                membername = Server.HtmlEncode(dt.Rows[0]["cname"].ToString());
+                lname = Server.HtmlEncode(dt.Rows[0]["cname"].ToString());
             }
                 if (dt.Rows[0]["scoreprice"].ToString() != "0")
                 {

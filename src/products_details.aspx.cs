@@ -200,11 +200,11 @@ public partial class cn_products_details : System.Web.UI.Page
             }
             if (Convert.ToBoolean(dt.Rows[0]["para_5"]))
             {
-                para_img12 = "<img src='images/pro_view_6.gif' alt='" + dt.Rows[0]["para_05"].ToString() + "'  />";
+                para_img12 = "<img src='images/pro_view_12.gif' alt='" + dt.Rows[0]["para_05"].ToString() + "'  />";
             }
             else
             {
-                para_img12 = "<img src='images/pro_view_6.gif' alt='不支持手写'  style='filter:Gray;' />";
+                para_img12 = "<img src='images/pro_view_12.gif' alt='不支持手写'  style='filter:Gray;' />";
             }
             imgs = "<SCRIPT>";
             pic += "<TD id=original_image onmouseover=displayImage('original_image') class=border_2  width=20%><TABLE cellSpacing=0 cellPadding=1 border=0><TR><TD><A  href='pic.aspx?pid=" + dt.Rows[0]["proid"].ToString() + "' target=_blank><IMG height=35  src='../../uploadfile/product/" + dt.Rows[0]["propic2"].ToString() + "' width=35 border=0></A></TD></TR></TABLE></TD>";
@@ -242,17 +242,19 @@ public partial class cn_products_details : System.Web.UI.Page
     {
         if (re.ReadCookie("tempno")==null || re.ReadCookie("tempno") == "")
         {
-            access.DoSql("update DB_Temp set tempid=tempid+1");
-            string sql0 = "select tempid from DB_Temp";
+            string sql0 = "update DB_Temp set tempid=tempid+1 returning tempid";
             DataTable dt0 = access.GreatDs(sql0).Tables[0];
             re.WriteCookie("tempno", dt0.Rows[0][0].ToString(), 360);
         }
         string spe_price="0";
         string spe_name="";
         string spe_id = "0";
+        string pid = ToNumber(Request.Form["pid"]);
+        DataTable dtpro = access.GreatDs("select proprice1,proprice4,proscore1 from DB_Shoppro where proid=" + pid + "").Tables[0];
+        string score = dtpro.Rows.Count > 0 ? dtpro.Rows[0]["proscore1"].ToString() : "0";
         if (Request.Form["optype"].ToString() == "1")
         {
-            string sql1 = "select * from DB_Spe where speid=" + ToNumber(Request.Form["price"]) + "";
+            string sql1 = "select * from DB_Spe where speid=" + ToNumber(Request.Form["price"]) + " and proid=" + pid + "";
             DataTable dt1 = access.GreatDs(sql1).Tables[0];
             if (dt1.Rows.Count > 0)
             {
@@ -261,11 +263,12 @@ public partial class cn_products_details : System.Web.UI.Page
                 spe_name = dt1.Rows[0]["spename"].ToString();
             }
         }
-        else
+        if (spe_id == "0" && dtpro.Rows.Count > 0)
         {
-            spe_price = ToNumber(Request.Form["price"].ToString());
+            //与页面所列价格相同：由促销链接（isxao）来时为 proprice4，否则为 proprice1
+            spe_price = dtpro.Rows[0][Request.QueryString["isxao"] != null ? "proprice4" : "proprice1"].ToString();
         }
-        string sql = "select top 1 carid,pronum,price,score from DB_Car where productid=" + ToNumber(re.replace(Request.Form["pid"].ToString())) + " and temp=" + ToNumber(re.ReadCookie("tempno")) + " and flag=false";
+        string sql = "select top 1 carid,pronum,price,score from DB_Car where productid=" + pid + " and spe=" + spe_id + " and temp=" + ToNumber(re.ReadCookie("tempno")) + " and flag=false";
         DataTable dt = access.GreatDs(sql).Tables[0];
         string sqlm = "";
         if (dt.Rows.Count > 0)
@@ -277,7 +280,7 @@ public partial class cn_products_details : System.Web.UI.Page
         else
         {
 
-            sqlm = "insert into DB_Car (productid,memberid,pronum,state,flag,price,contents,types,temp,sumprice,spe,score,sumscore) values (" + ToNumber(re.replace(Request.Form["pid"].ToString())) + ",0,1,false,false," + spe_price.ToString() + ",'" + spe_name + "'," + spe_id + "," + ToNumber(re.ReadCookie("tempno")) + "," + spe_price.ToString() + "," + spe_id + "," + ToNumber(Request.Form["score"]) + "," + ToNumber(Request.Form["score"]) + ")";
+            sqlm = "insert into DB_Car (productid,memberid,pronum,state,flag,price,contents,types,temp,sumprice,spe,score,sumscore) values (" + pid + ",0,1,false,false," + spe_price.ToString() + ",'" + re.replace(spe_name) + "'," + spe_id + "," + ToNumber(re.ReadCookie("tempno")) + "," + spe_price.ToString() + "," + spe_id + "," + score + "," + score + ")";
         }
         access.DoSql(sqlm);
         Response.Write("<script language='javascript'>window.location.href='account.aspx';</script>");

@@ -60,6 +60,11 @@ public partial class cn_modify : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
+        if (Session["memberid"] == null)
+        {
+            Response.Write("<script language=javascript>window.location.href='index.aspx';</script>");
+            Response.End();
+        }
         string name = Session["username"].ToString();
         string str;
         string newpas = "";

@@ -87,8 +87,7 @@ public partial class cn_products_details02 : System.Web.UI.Page
         //判断购物cookie值，给这台游客的计算机打上cookie印记
         if(re.ReadCookie("tempno") == null || re.ReadCookie("tempno") == "")
         {
-            access.DoSql("update DB_Temp set tempid=tempid+1");
-            sttemp = "select tempid from DB_Temp";
+            sttemp = "update DB_Temp set tempid=tempid+1 returning tempid";
             DataTable dttemp = access.GreatDs(sttemp).Tables[0];
             re.WriteCookie("tempno", dttemp.Rows[0][0].ToString(), 360);
         }
@@ -96,9 +95,12 @@ public partial class cn_products_details02 : System.Web.UI.Page
         string price = "0";
         string spename = "";
         string speid = "0";
+        string pid = ToNumber(Request.Form["pid"]);
+        DataTable dtpro = access.GreatDs("select proprice1,proscore1 from DB_Shoppro where proid=" + pid + "").Tables[0];
+        string score = dtpro.Rows.Count > 0 ? dtpro.Rows[0]["proscore1"].ToString() : "0";
         if (Request.Form["optype"].ToString() == "1")
         {
-            str = "select * from DB_Spe where speid=" + ToNumber(Request.Form["price"]) + "";
+            str = "select * from DB_Spe where speid=" + ToNumber(Request.Form["price"]) + " and proid=" + pid + "";
             DataTable dtspe = access.GreatDs(str).Tables[0];
             if (dtspe.Rows.Count > 0)
             {
@@ -107,12 +109,12 @@ public partial class cn_products_details02 : System.Web.UI.Page
                 spename = dtspe.Rows[0]["spename"].ToString();
             }
         }
-        else
+        if (speid == "0" && dtpro.Rows.Count > 0)
         {
-            price = ToNumber(Request.Form["price"].ToString());
+            price = dtpro.Rows[0]["proprice1"].ToString();
         }
         //判断数据库是否有相同产品在购物车中
-        sttemp = "select top 1 carid,pronum,price,score from DB_Car where productid="+re.replace(Request.Form["pid"].ToString())+" and temp="+ToNumber(re.ReadCookie("tempno"))+" and flag=false";
+        sttemp = "select top 1 carid,pronum,price,score from DB_Car where productid="+pid+" and spe="+speid+" and temp="+ToNumber(re.ReadCookie("tempno"))+" and flag=false";
         DataTable dttemps = access.GreatDs(sttemp).Tables[0];
         if (dttemps.Rows.Count > 0)
         {
@@ -121,8 +123,8 @@ public partial class cn_products_details02 : System.Web.UI.Page
         else
         {
             str = "insert into DB_Car (productid,memberid,pronum,state,flag,price,contents,types,temp,sumprice,spe,score,sumscore) values " +
-            "(" + re.replace(Request.Form["pid"].ToString()) + ",0,1,false,false," + price.ToString() + ",'" + spename.Replace("'", "''") + "'," + speid + "," + ToNumber(re.ReadCookie("tempno")) + "," +
-            "" + price.ToString() + "," + speid + "," + ToNumber(Request.Form["score"]) + "," + ToNumber(Request.Form["score"]) + ")";
+            "(" + pid + ",0,1,false,false," + price.ToString() + ",'" + spename.Replace("'", "''") + "'," + speid + "," + ToNumber(re.ReadCookie("tempno")) + "," +
+            "" + price.ToString() + "," + speid + "," + score + "," + score + ")";
         }           
         access.DoSql(str);
         Response.Write("<script language='javascript'>window.location.href='account.aspx';</script>");

@@ -40,13 +40,14 @@ public class cn_forget2 : System.Web.UI.Page, System.Web.SessionState.IRequiresS
 
     protected void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
     {
-        string sql = "select * from DB_Member where memberid=" + SqlNumber(Request.QueryString["memberid"]);
+        string sql = "select * from DB_Member where memberid=" + SqlNumber(Request.QueryString["memberid"])
+            + " and videcode='" + SqlText(Request.QueryString["videcode"]) + "' and videcode<>''";
         System.Data.DataTable members = access.GreatDs(sql).Tables[0];
         if (members.Rows.Count > 0)
         {
             string update = "update DB_Member set memberpwd='"
                 + System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(re.replace(password1.Value), "MD5")
-                + "' where memberid=" + SqlNumber(Request.QueryString["memberid"]);
+                + "',videcode='' where memberid=" + SqlNumber(Request.QueryString["memberid"]);
             access.DoSql(update);
             Response.Write("<script language='javascript'>alert('密码修改成功！');window.location.href='account.aspx';</script>");
             Response.End();

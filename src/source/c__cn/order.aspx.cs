@@ -62,14 +62,20 @@ public class cn_order : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
             {
                 memberId = "0";
             }
-            sumprice = Request.Form["totalprice"];
-            if (Request.Form["cardprice"] != "")
+            //商品总额与积分取自访客购物车中的这些商品，优惠卡与积分抵扣按数据库核算
+            string cars = "carid in(" + SqlNumberList(Request.Form["carid"]) + ") and temp=" + SqlNumber(re.ReadCookie("tempno")) + " and flag=false";
+            System.Data.DataRow goods = access.GreatDs("select coalesce(sum(sumprice),0),coalesce(sum(sumscore),0) from DB_Car where " + cars).Tables[0].Rows[0];
+            sumprice = goods[0].ToString();
+            string card = "cardid=" + SqlNumber(Request.Form["cardid"]) + " and states=0 and memberid in(0," + memberId + ")";
+            System.Data.DataTable cards = access.GreatDs("select types,cards1 from DB_Card where " + card).Tables[0];
+            if (Session["memberid"] != null && cards.Rows.Count > 0)
             {
-                cardprice = Request.Form["cardprice"];
+                cardprice = cards.Rows[0]["types"].ToString() == "0" ? cards.Rows[0]["cards1"].ToString() : System.Convert.ToString((100 - System.Convert.ToInt32(cards.Rows[0]["cards1"])) * System.Convert.ToInt32(sumprice) / 100);
             }
-            if (Request.Form["scoreprice"] != "")
+            System.Data.DataTable balance = access.GreatDs("select score3 from DB_Member where memberid=" + memberId).Tables[0];
+            if (balance.Rows.Count > 0)
             {
-                scoreprice = Request.Form["scoreprice"];
+                scoreprice = System.Convert.ToString(System.Math.Max(0, System.Math.Min(System.Convert.ToInt32(SqlNumber(Request.Form["scoreprice"])), System.Convert.ToInt32(balance.Rows[0]["score3"]))));
             }
             string query = "select pay from DB_Pay where payid=" + SqlNumber(Request.Form["pay"]);
             System.Data.DataTable table = access.GreatDs(query).Tables[0];
@@ -103,14 +109,14 @@ public class cn_order : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
                 + SqlText(Request.Form["email1"]) + "','"
                 + System.DateTime.Now + "',1,'"
                 + totalprice + "'," + cardprice + "," + scoreprice + ","
-                + SqlNumber(Request.Form["cardid"]) + "," + SqlNumber(Request.Form["totalscore"]) + ")";
+                + SqlNumber(Request.Form["cardid"]) + "," + goods[1].ToString() + ")";
             access.DoSql(sql);
 
-            string update = "update DB_Car set flag=1,orderid=" + orderId + " where carid in(" + SqlNumberList(Request.Form["carid"]) + ")";
+            string update = "update DB_Car set flag=1,orderid=" + orderId + " where " + cars;
             access.DoSql(update);
             if (Session["memberid"] != null)
             {
-                update = "update DB_Card set memberid=" + Session["memberid"] + ",states=1 where cardid=" + SqlNumber(Request.Form["cardid"]);
+                update = "update DB_Card set memberid=" + Session["memberid"] + ",states=1 where " + card;
                 access.DoSql(update);
                 if (scoreprice != "0")
                 {
@@ -118,14 +124,14 @@ public class cn_order : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
                     System.Data.DataTable member = access.GreatDs(sql).Tables[0];
                     if (member.Rows.Count > 0)
                     {
-                        update = "update DB_Member set score2=" + (System.Convert.ToInt32(member.Rows[0]["score2"]) + System.Convert.ToInt32(Request.Form["scoreprice"]))
-                            + ",score3=" + (System.Convert.ToInt32(member.Rows[0]["score3"]) - System.Convert.ToInt32(Request.Form["scoreprice"]))
+                        update = "update DB_Member set score2=" + (System.Convert.ToInt32(member.Rows[0]["score2"]) + System.Convert.ToInt32(scoreprice))
+                            + ",score3=" + (System.Convert.ToInt32(member.Rows[0]["score3"]) - System.Convert.ToInt32(scoreprice))
                             + " where memberid=" + Session["memberid"];
                         access.DoSql(update);
                         update = "insert into DB_Score (memberid,scorename,scoreprice,content,updatetime,scoretype) values ("
                             + Session["memberid"] + ",'订单号：" + orderCode
-                            + "','-" + SqlText(Request.Form["scoreprice"])
-                            + "','下单使用积分：" + SqlText(Request.Form["scoreprice"])
+                            + "','-" + scoreprice
+                            + "','下单使用积分：" + scoreprice
                             + "','" + System.DateTime.Now + "',1)";
                         access.DoSql(update);
                     }
@@ -137,7 +143,8 @@ public class cn_order : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
         }
         if (Request.QueryString["oid"] != null)
         {
-            string orderSql = "select orderid,ordercode,pay,ship,cname,tel,phone,post,address,email,content,cardprice,scoreprice,cname1,cardid,orderscore,tel1,phone1,post1,address1,email1,ordertime from DB_Order where orderid=" + SqlNumber(Request.QueryString["oid"]);
+            string orderSql = "select orderid,ordercode,pay,ship,cname,tel,phone,post,address,email,content,cardprice,scoreprice,cname1,cardid,orderscore,tel1,phone1,post1,address1,email1,ordertime from DB_Order where orderid=" + SqlNumber(Request.QueryString["oid"])
+                + " and (orderid in(select orderid from DB_Car where temp=" + SqlNumber(re.ReadCookie("tempno")) + ") or memberid<>0 and memberid=" + SqlNumber(System.Convert.ToString(Session["memberid"])) + ")";
             System.Data.DataTable orders = access.GreatDs(orderSql).Tables[0];
             if (orders.Rows.Count > 0)
             {
@@ -145,17 +152,17 @@ public class cn_order : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
                 ocode = order["ordercode"].ToString();
                 otime = order["ordertime"].ToString();
                 orderscore = order["orderscore"].ToString();
-                omsg = "姓 名 : " + order["cname"].ToString()
-                    + "<br />联系电话 : " + order["tel"].ToString()
-                    + "<br />手 机 :" + order["phone"].ToString()
-                    + "<br />E-MAIL :" + order["email"].ToString();
-                omsg1 = "姓 名 : " + order["cname1"].ToString()
-                    + "<br />收货地址 : " + order["address1"].ToString()
-                    + "<br />联系电话 : " + order["tel1"].ToString()
-                    + "<br />手 机 : " + order["phone1"].ToString()
-                    + "<br />邮政编码 : " + order["post1"].ToString()
-                    + "<br />E-Mail : " + order["email1"].ToString();
-                ocontent = order["content"].ToString();
+                omsg = "姓 名 : " + Server.HtmlEncode(order["cname"].ToString())
+                    + "<br />联系电话 : " + Server.HtmlEncode(order["tel"].ToString())
+                    + "<br />手 机 :" + Server.HtmlEncode(order["phone"].ToString())
+                    + "<br />E-MAIL :" + Server.HtmlEncode(order["email"].ToString());
+                omsg1 = "姓 名 : " + Server.HtmlEncode(order["cname1"].ToString())
+                    + "<br />收货地址 : " + Server.HtmlEncode(order["address1"].ToString())
+                    + "<br />联系电话 : " + Server.HtmlEncode(order["tel1"].ToString())
+                    + "<br />手 机 : " + Server.HtmlEncode(order["phone1"].ToString())
+                    + "<br />邮政编码 : " + Server.HtmlEncode(order["post1"].ToString())
+                    + "<br />E-Mail : " + Server.HtmlEncode(order["email1"].ToString());
+                ocontent = Server.HtmlEncode(order["content"].ToString());
 
                 string query = "select payname,pay,paycontent from DB_Pay where payid=" + order["pay"].ToString();
                 System.Data.DataTable table = access.GreatDs(query).Tables[0];
