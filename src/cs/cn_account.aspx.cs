@@ -46,22 +46,22 @@ public class cn_account : System.Web.UI.Page
 
 	private void Bind()
 	{
-        string pestroage;
+        string strSql;
 		if(Session["memberid"]!=null)
 		{
-            pestroage = "select membername,tel1,phone,post,address,email,score1,score2,score3 from DB_Member where memberid="+Session["memberid"]+"";
-            DataTable dtstroage = access.GreatDs(pestroage).Tables[0];
-            if (dtstroage.Rows.Count > 0)
+            strSql = "select membername,tel1,phone,post,address,email,score1,score2,score3 from DB_Member where memberid="+Session["memberid"]+"";
+            DataTable dtmember = access.GreatDs(strSql).Tables[0];
+            if (dtmember.Rows.Count > 0)
             {
-                this.cname = dtstroage.Rows[0]["membername"].ToString();
-                this.tel = dtstroage.Rows[0]["tel1"].ToString();
-                this.phone = dtstroage.Rows[0]["phone"].ToString();
-                this.post = dtstroage.Rows[0]["post"].ToString();
-                this.address = dtstroage.Rows[0]["address"].ToString();
-                this.email = dtstroage.Rows[0]["email"].ToString();
-                this.score1 = dtstroage.Rows[0]["score1"].ToString();
-                this.score2 = dtstroage.Rows[0]["score2"].ToString();
-                this.score3 = dtstroage.Rows[0]["score3"].ToString();
+                this.cname = dtmember.Rows[0]["membername"].ToString();
+                this.tel = dtmember.Rows[0]["tel1"].ToString();
+                this.phone = dtmember.Rows[0]["phone"].ToString();
+                this.post = dtmember.Rows[0]["post"].ToString();
+                this.address = dtmember.Rows[0]["address"].ToString();
+                this.email = dtmember.Rows[0]["email"].ToString();
+                this.score1 = dtmember.Rows[0]["score1"].ToString();
+                this.score2 = dtmember.Rows[0]["score2"].ToString();
+                this.score3 = dtmember.Rows[0]["score3"].ToString();
 
             }
 		}
@@ -74,8 +74,8 @@ public class cn_account : System.Web.UI.Page
 			{
 				editcount=re.replace(Request.Form["car_"+editcarid+""]);
 					
-				pestroage = "select top 1 carid,pronum,price,score from DB_Car where carid="+editcarid+" and temp="+ToNumber(re.ReadCookie("tempno"))+"";
-				DataTable dtedit = access.GreatDs(pestroage).Tables[0];
+				strSql = "select top 1 carid,pronum,price,score from DB_Car where carid="+editcarid+" and temp="+ToNumber(re.ReadCookie("tempno"))+"";
+				DataTable dtedit = access.GreatDs(strSql).Tables[0];
 				int count;
 				if(dtedit.Rows.Count>0 && int.TryParse(editcount, out count) && count>0)
 				{
@@ -102,8 +102,8 @@ public class cn_account : System.Web.UI.Page
 		else
 		{
 			
-			pestroage = "select DB_Car.carid,DB_Car.pronum,DB_Car.price,DB_Car.sumprice,DB_Car.sumscore,DB_Car.contents,DB_Shoppro.typeid,DB_Shoppro.proname,DB_Shoppro.proprice1,DB_Shoppro.propic2,DB_Shoppro.proid  from DB_Car inner join DB_Shoppro on DB_Car.productid=DB_Shoppro.proid where DB_Car.flag=false and DB_Car.temp="+ToNumber(re.ReadCookie("tempno"))+"";
-			DataTable dtinfo = access.GreatDs(pestroage).Tables[0];
+			strSql = "select DB_Car.carid,DB_Car.pronum,DB_Car.price,DB_Car.sumprice,DB_Car.sumscore,DB_Car.contents,DB_Shoppro.typeid,DB_Shoppro.proname,DB_Shoppro.proprice1,DB_Shoppro.propic2,DB_Shoppro.proid  from DB_Car inner join DB_Shoppro on DB_Car.productid=DB_Shoppro.proid where DB_Car.flag=false and DB_Car.temp="+ToNumber(re.ReadCookie("tempno"))+"";
+			DataTable dtinfo = access.GreatDs(strSql).Tables[0];
 			if(dtinfo.Rows.Count>0)
 			{
 				istrue="1";

@@ -88,18 +88,18 @@ public partial class cn_account_pay : System.Web.UI.Page
             if (cardcode != "" && cardpas != "")
             {
                 str = "select * from DB_Card where cardcode='" + cardcode + "' and cardpas='" + cardpas + "' and states=0";
-                DataTable dtcright = access.GreatDs(str).Tables[0];
-                if (dtcright.Rows.Count > 0)
+                DataTable dtcard = access.GreatDs(str).Tables[0];
+                if (dtcard.Rows.Count > 0)
                 {
-                    cardmsg = "使用优惠卡：" + dtcright.Rows[0]["cardcode"].ToString();
-                    cardid = dtcright.Rows[0]["cardid"].ToString();
-                    if (dtcright.Rows[0]["types"].ToString() == "0")
+                    cardmsg = "使用优惠卡：" + dtcard.Rows[0]["cardcode"].ToString();
+                    cardid = dtcard.Rows[0]["cardid"].ToString();
+                    if (dtcard.Rows[0]["types"].ToString() == "0")
                     {
-                        cardprice = dtcright.Rows[0]["cards1"].ToString();
+                        cardprice = dtcard.Rows[0]["cards1"].ToString();
                     }
                     else
                     {
-                        cardprice = "" + (100 - Convert.ToInt32(dtcright.Rows[0]["cards1"].ToString())) * Convert.ToInt32(totalprice) / 100 + "";
+                        cardprice = "" + (100 - Convert.ToInt32(dtcard.Rows[0]["cards1"].ToString())) * Convert.ToInt32(totalprice) / 100 + "";
                     }
                 }
             }

@@ -115,10 +115,10 @@ public partial class cn_products_details02 : System.Web.UI.Page
         }
         //判断数据库是否有相同产品在购物车中
         sttemp = "select top 1 carid,pronum,price,score from DB_Car where productid="+pid+" and spe="+speid+" and temp="+ToNumber(re.ReadCookie("tempno"))+" and flag=false";
-        DataTable dttemps = access.GreatDs(sttemp).Tables[0];
-        if (dttemps.Rows.Count > 0)
+        DataTable dtcar = access.GreatDs(sttemp).Tables[0];
+        if (dtcar.Rows.Count > 0)
         {
-            str = "update DB_Car set pronum=pronum+1,sumprice=" + Convert.ToString((Convert.ToInt32(dttemps.Rows[0]["pronum"]) + 1) * Convert.ToInt32(dttemps.Rows[0]["price"])) + ",sumscore=" + Convert.ToString((Convert.ToInt32(dttemps.Rows[0]["pronum"]) + 1) * Convert.ToInt32(dttemps.Rows[0]["score"])) + " where carid=" + dttemps.Rows[0]["carid"].ToString() + "";
+            str = "update DB_Car set pronum=pronum+1,sumprice=" + Convert.ToString((Convert.ToInt32(dtcar.Rows[0]["pronum"]) + 1) * Convert.ToInt32(dtcar.Rows[0]["price"])) + ",sumscore=" + Convert.ToString((Convert.ToInt32(dtcar.Rows[0]["pronum"]) + 1) * Convert.ToInt32(dtcar.Rows[0]["score"])) + " where carid=" + dtcar.Rows[0]["carid"].ToString() + "";
         }
         else
         {

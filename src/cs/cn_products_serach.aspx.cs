@@ -98,10 +98,9 @@ public class cn_products_serach : System.Web.UI.Page
 		}
 		
 		sql=sql+" order by proorder";
-		DataTable dtnews = new DataTable();
-		dtnews=access.GreatDs(sql).Tables[0];
-		counts=dtnews.Rows.Count.ToString();
-        productsList.DataSource = dtnews.DefaultView;
+		DataTable dtpro=access.GreatDs(sql).Tables[0];
+		counts=dtpro.Rows.Count.ToString();
+        productsList.DataSource = dtpro.DefaultView;
         productsList.DataBind();
 	}
 	public void DataList1_ItemDataBound(object sender, DataListItemEventArgs e)
