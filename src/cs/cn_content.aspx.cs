@@ -40,11 +40,11 @@ public class cn_content : System.Web.UI.Page, System.Web.SessionState.IRequiresS
         }
         if (Request.QueryString["cidd"] != null)
         {
-            contents = fun.menuinfo("", Request.QueryString["cidd"].ToString(), "2", "1");
-            classnames = fun.menuinfo("", Request.QueryString["cidd"].ToString(), "1", "1");
+            contents = fun.menuinfo("", Request.QueryString["cidd"], "2", "1");
+            classnames = fun.menuinfo("", Request.QueryString["cidd"], "1", "1");
             return;
         }
-        contents = fun.menuinfo("", Request.QueryString["cid"].ToString(), "2", "1");
-        classnames = fun.menuinfo("", Request.QueryString["cid"].ToString(), "1", "1");
+        contents = fun.menuinfo("", Request.QueryString["cid"], "2", "1");
+        classnames = fun.menuinfo("", Request.QueryString["cid"], "1", "1");
     }
 }

@@ -33,7 +33,7 @@ public partial class cn_news : System.Web.UI.Page
         string idlist;
         if (Request.QueryString["tid"] != null)
         {
-            idlist = re.returnnewstype(Request.QueryString["tid"].ToString(), Request.QueryString["tid"].ToString(), "1");
+            idlist = re.returnnewstype(Request.QueryString["tid"], Request.QueryString["tid"], "1");
             str = "SELECT typeid,newsid,newsname,updatetime FROM DB_News where typeid in(" + idlist + ") and visible=true and languages=1 order by newsorder,updatetime desc";
         }
         else
@@ -41,8 +41,7 @@ public partial class cn_news : System.Web.UI.Page
             idlist = re.returnnewstype("2", "2", "1");
             str = "SELECT typeid,newsid,newsname,updatetime FROM DB_News where typeid in(" + idlist + ") and visible=true and languages=1 order by newsorder,updatetime desc";
         }
-        DataTable dt = new DataTable();
-        dt = access.GreatDs(str).Tables[0];
+        DataTable dt = access.GreatDs(str).Tables[0];
         if (dt.Rows.Count == 0 && contents != "")
         {
             productsList.Visible = false;

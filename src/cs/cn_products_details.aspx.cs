@@ -280,7 +280,7 @@ public partial class cn_products_details : System.Web.UI.Page
         else
         {
 
-            sqlm = "insert into DB_Car (productid,memberid,pronum,state,flag,price,contents,types,temp,sumprice,spe,score,sumscore) values (" + pid + ",0,1,false,false," + spe_price.ToString() + ",'" + re.replace(spe_name) + "'," + spe_id + "," + ToNumber(re.ReadCookie("tempno")) + "," + spe_price.ToString() + "," + spe_id + "," + score + "," + score + ")";
+            sqlm = "insert into DB_Car (productid,memberid,pronum,state,flag,price,contents,types,temp,sumprice,spe,score,sumscore) values (" + pid + ",0,1,false,false," + spe_price + ",'" + re.replace(spe_name) + "'," + spe_id + "," + ToNumber(re.ReadCookie("tempno")) + "," + spe_price + "," + spe_id + "," + score + "," + score + ")";
         }
         access.DoSql(sqlm);
         Response.Write("<script language='javascript'>window.location.href='account.aspx';</script>");

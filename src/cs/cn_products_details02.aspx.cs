@@ -123,8 +123,8 @@ public partial class cn_products_details02 : System.Web.UI.Page
         else
         {
             str = "insert into DB_Car (productid,memberid,pronum,state,flag,price,contents,types,temp,sumprice,spe,score,sumscore) values " +
-            "(" + pid + ",0,1,false,false," + price.ToString() + ",'" + spename.Replace("'", "''") + "'," + speid + "," + ToNumber(re.ReadCookie("tempno")) + "," +
-            "" + price.ToString() + "," + speid + "," + score + "," + score + ")";
+            "(" + pid + ",0,1,false,false," + price + ",'" + spename.Replace("'", "''") + "'," + speid + "," + ToNumber(re.ReadCookie("tempno")) + "," +
+            "" + price + "," + speid + "," + score + "," + score + ")";
         }           
         access.DoSql(str);
         Response.Write("<script language='javascript'>window.location.href='account.aspx';</script>");

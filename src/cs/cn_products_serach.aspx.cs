@@ -108,7 +108,7 @@ public class cn_products_serach : System.Web.UI.Page
 		 if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem) 
          {
              Image img =(Image)e.Item.FindControl("Image1");
-             img.ImageUrl= "../uploadfile/product/"+img.ImageUrl.ToString()+"";
+             img.ImageUrl= "../uploadfile/product/"+img.ImageUrl;
          }
 	}
 }

@@ -25,8 +25,7 @@ public partial class cn_topic : System.Web.UI.Page
         productsList.CurrentPageIndex = e.NewPageIndex;
         string str = "SELECT proid,proname,proprice4,propic2,typeid FROM DB_Shoppro where protype=0 and visible=true and proisshow=true and iscuxao=true and languages=1";
           str += " order by proorder";
-          DataTable dt = new DataTable();
-          dt = access.GreatDs(str).Tables[0];
+          DataTable dt = access.GreatDs(str).Tables[0];
           productsList.DataSource = dt.DefaultView;
           productsList.DataBind();
     }
@@ -35,7 +34,7 @@ public partial class cn_topic : System.Web.UI.Page
         if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
         {
             Image img = (Image)e.Item.FindControl("Image1");
-            img.ImageUrl = "../../uploadfile/product/" + img.ImageUrl.ToString();
+            img.ImageUrl = "../../uploadfile/product/" + img.ImageUrl;
         }
     }
 }

@@ -77,7 +77,7 @@ public partial class index : System.Web.UI.Page {
     /// <summary>
     ///Profile 属性。
     ///</summary>
-    protected new System.Web.Profile.DefaultProfile Profile {
+    protected System.Web.Profile.DefaultProfile Profile {
         get {
             return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
         }
