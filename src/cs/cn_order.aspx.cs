@@ -72,10 +72,10 @@ public class cn_order : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
             {
                 cardprice = cards.Rows[0]["types"].ToString() == "0" ? cards.Rows[0]["cards1"].ToString() : System.Convert.ToString((100 - System.Convert.ToInt32(cards.Rows[0]["cards1"])) * System.Convert.ToInt32(sumprice) / 100);
             }
-            System.Data.DataTable balance = access.GreatDs("select score3 from DB_Member where memberid=" + memberId).Tables[0];
-            if (balance.Rows.Count > 0)
+            System.Data.DataTable member = access.GreatDs("select score2,score3 from DB_Member where memberid=" + memberId).Tables[0];
+            if (member.Rows.Count > 0)
             {
-                scoreprice = System.Convert.ToString(System.Math.Max(0, System.Math.Min(System.Convert.ToInt32(SqlNumber(Request.Form["scoreprice"])), System.Convert.ToInt32(balance.Rows[0]["score3"]))));
+                scoreprice = System.Convert.ToString(System.Math.Max(0, System.Math.Min(System.Convert.ToInt32(SqlNumber(Request.Form["scoreprice"])), System.Convert.ToInt32(member.Rows[0]["score3"]))));
             }
             string query = "select pay from DB_Pay where payid=" + SqlNumber(Request.Form["pay"]);
             System.Data.DataTable table = access.GreatDs(query).Tables[0];
@@ -120,8 +120,6 @@ public class cn_order : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
                 access.DoSql(update);
                 if (scoreprice != "0")
                 {
-                    sql = "select score1,score2,score3 from DB_Member where memberid=" + Session["memberid"];
-                    System.Data.DataTable member = access.GreatDs(sql).Tables[0];
                     if (member.Rows.Count > 0)
                     {
                         update = "update DB_Member set score2=" + (System.Convert.ToInt32(member.Rows[0]["score2"]) + System.Convert.ToInt32(scoreprice))
